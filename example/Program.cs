@@ -1,0 +1,162 @@
+// The start: does the host's part for the game's scripts on the engine stand-in. It builds in code the
+// objects of each build scene that the jobs need, reads the player's commands from standard input,
+// runs frames and prints what the screen would show.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public static class Program
+{
+    static readonly (string, Action)[] scenes =
+    {
+        ("game", MainMenu), ("levelSelect", () => { }),
+        ("level1", () => { }), ("level2", () => { }), ("level3", () => { }), ("level4", () => { }),
+    };
+
+    public static void Main() { Run(Console.In, "PlayerPrefs.txt"); }
+
+    /// <summary>Starts at scene 0, then per command line: click NAME, tap, hold SECONDS, wait SECONDS.</summary>
+    public static void Run(TextReader input, string prefsFile)
+    {
+        Engine.Boot(scenes, prefsFile);
+        Engine.Frame();
+        Show();
+        for (string line; (line = input.ReadLine()) != null;)
+        {
+            var words = line.Trim().Split(' ', 2);
+            if (words[0] == "click")
+            {
+                var button = GameObject.Find(words.Last())?.GetComponent<Button>();
+                if (button != null && button.enabled && button.interactable) button.onClick.Invoke();
+                else Console.WriteLine(words.Last() + " does not answer");
+                Frames(1);
+            }
+            else if (words[0] == "tap" || words[0] == "hold")
+            {
+                Engine.SetKey(KeyCode.Space, true);
+                Frames(words[0] == "tap" ? 1 : FramesIn(words[1]));
+                Engine.SetKey(KeyCode.Space, false);
+                Frames(1);
+            }
+            else if (words[0] == "wait") Frames(FramesIn(words[1]));
+            else
+            {
+                if (words[0] != "") Console.WriteLine("commands: click NAME, tap, hold SECONDS, wait SECONDS");
+                continue;
+            }
+            Show();
+        }
+        PlayerPrefs.Save();
+    }
+
+    static int FramesIn(string seconds) { return (int)Math.Round(float.Parse(seconds, CultureInfo.InvariantCulture) / Engine.FrameTime); }
+
+    /// <summary>Runs frames; a scene loaded by the last one gets its first frame too, before it is shown.</summary>
+    static void Frames(int count)
+    {
+        for (int i = 0; i < count; i++) Engine.Frame();
+        if (Engine.justLoaded) Engine.Frame();
+    }
+
+    static void Show()
+    {
+        var scene = SceneManager.GetActiveScene();
+        Console.WriteLine("== scene " + scene.buildIndex + " " + scene.name);
+        foreach (var obj in UnityEngine.Object.FindObjectsOfType<GameObject>())
+        {
+            var parts = new List<string>();
+            foreach (var c in obj.GetComponents<Component>())
+            {
+                if (c is Text text) parts.Add(text.enabled ? "\"" + text.text + "\"" : "text hidden");
+                if (c is Image image) parts.Add("image " + (image.enabled ? "shown " : "hidden ") + image.sprite);
+                if (c is SpriteRenderer renderer && renderer.sprite != null) parts.Add("sprite " + renderer.sprite);
+                if (c is Button b) parts.Add("button " + (!b.enabled ? "disabled" : b.interactable ? "interactable" : "not interactable"));
+                if (c is Animator a && a.triggers.Count > 0) parts.Add("trigger " + a.triggers.Last());
+                if (c is Animator animator) parts.AddRange(animator.bools.Select(p => p.Key + " " + p.Value));
+            }
+            var sounds = obj.GetComponents<AudioSource>().Select(s => s.played).ToArray();
+            if (sounds.Sum() > 0) parts.Add("sounds played " + string.Join("/", sounds));
+            if (parts.Count > 0) Console.WriteLine(obj.name + ": " + string.Join(", ", parts));
+        }
+    }
+
+    static Sprite Art(string name) { return new Sprite { name = name }; }
+
+    static T Add<T>(string name, params Type[] first) where T : Component { return new GameObject(name, first).AddComponent<T>(); }
+
+    static Button Click(GameObject obj, UnityAction action)
+    {
+        var button = obj.AddComponent<Button>();
+        button.onClick.AddListener(action);
+        return button;
+    }
+
+    static Button Click(string name, UnityAction action) { return Click(new GameObject(name), action); }
+
+    static Image Shows(Component owner, string sprite)
+    {
+        var image = owner.GetComponent<Image>() ?? owner.gameObject.AddComponent<Image>();
+        image.sprite = Art(sprite);
+        return image;
+    }
+
+    static Text Says(Component owner, string words)
+    {
+        var text = owner.GetComponent<Text>() ?? owner.gameObject.AddComponent<Text>();
+        text.text = words;
+        return text;
+    }
+
+    /// <summary>Scene 0 "game": the main menu, its settings, the shop and the character slider.</summary>
+    static void MainMenu()
+    {
+        var menu = Add<mainMenu>("menu", typeof(startScript));
+        Click("play", menu.RestartThis);
+        var sound = Add<soundControl>("sound");
+        (sound.SoundButton, sound.On, sound.Off) = (Shows(sound, "soundOn"), Art("soundOn"), Art("soundOff"));
+        Click(sound.gameObject, sound.ChangeSound);
+        var ads = Add<AdsButton>("ads");
+        (ads.adImage, ads.On, ads.Off) = (Shows(ads, "adsOn"), Art("adsOn"), Art("adsOff"));
+        Click(ads.gameObject, ads.ChangeAds);
+        var unlockAll = Add<UnlockAll>("unlockAll");
+        Click(unlockAll.gameObject, unlockAll.Unlock);
+        var ui = Add<UI>("ui");
+        Click("rate", ui.rate);
+        Click("restart", ui.restartGame);
+        Add<coinTotal>("coins", typeof(Text));
+        var select = Add<characterSelect>("characterSelect");
+        Click(select.gameObject, select.openSelectionSlider);
+        Add<characterSlider>("slider", typeof(Animator));
+        var shop = Add<characterMenu>("shop");
+        Click("character1", shop.character1Selected);
+        Click("character2", shop.character2Selected);
+        Click("character3", shop.character3Selected);
+        Click("character4", shop.character4Selected);
+        var price2 = Add<characterPurchased>("character2Price");
+        price2.coin = Shows(price2, "coin");
+        var price2Text = Add<characterPurchased2Text>("character2PriceText");
+        price2Text.text = Says(price2Text, "500");
+        var price3 = Add<character3purchased>("character3Price");
+        price3.coin = Shows(price3, "coin");
+        var price3Text = Add<character3purchasedtext>("character3PriceText");
+        price3Text.text = Says(price3Text, "1500");
+        var price4 = Add<character4purchased>("character4Price");
+        price4.coin = Shows(price4, "coin");
+        var price4Text = Add<character4PurchasedText>("character4PriceText");
+        price4Text.text = Says(price4Text, "4000");
+        var box1 = Add<player1SelectionBox>("character1Box");
+        box1.SelectBox = Shows(box1, "selectBox");
+        var box2 = Add<player2selected>("character2Box");
+        box2.SelectBox = Shows(box2, "selectBox");
+        var box3 = Add<player3selected>("character3Box");
+        box3.SelectBox = Shows(box3, "selectBox");
+        var box4 = Add<player4selected>("character4Box");
+        box4.SelectBox = Shows(box4, "selectBox");
+    }
+}
