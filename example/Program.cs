@@ -15,7 +15,7 @@ public static class Program
 {
     static readonly (string, Action)[] scenes =
     {
-        ("game", MainMenu), ("levelSelect", () => { }),
+        ("game", MainMenu), ("levelSelect", LevelSelect),
         ("level1", () => { }), ("level2", () => { }), ("level3", () => { }), ("level4", () => { }),
     };
 
@@ -158,5 +158,37 @@ public static class Program
         box3.SelectBox = Shows(box3, "selectBox");
         var box4 = Add<player4selected>("character4Box");
         box4.SelectBox = Shows(box4, "selectBox");
+    }
+
+    /// <summary>Scene 1 "levelSelect": play buttons, locks, coin unlocks, best scores and the coin total.</summary>
+    static void LevelSelect()
+    {
+        var loader = Add<loadScene1>("loader");
+        Click("level1", loader.RestartThis);
+        var level2 = Click("level2", loader.RestartLevel);
+        var level3 = Click("level3", loader.startLevel3);
+        var level4 = Click("level4", loader.startLevel4);
+        level2.interactable = level3.interactable = level4.interactable = false;
+        level2.gameObject.AddComponent<LevelUnlock>().level2 = level2;
+        var active2 = level2.gameObject.AddComponent<scene2Active>();
+        (active2.button2, active2.Scene2Button) = (level2, level2.gameObject);
+        level3.gameObject.AddComponent<Level3Unlock>().level3 = level3;
+        level4.gameObject.AddComponent<Level4Unlock>().level4 = level4;
+        var lock2 = Add<Level2UnlockGraphic>("level2Lock");
+        lock2.unlockImage = Shows(lock2, "lock");
+        var lock3 = Add<level3UnlockGraphic>("level3Lock");
+        lock3.unlockImage = Shows(lock3, "lock");
+        var buy2 = Add<level2CoinUnlock>("buyLevel2");
+        (buy2.level2Button, buy2.unlock2Image, buy2.unlock2Text) = (Click(buy2.gameObject, buy2.unlockLevel2Coins), Shows(buy2, "chest"), Says(buy2, "1500"));
+        var buy3 = Add<Level3CoinUnlock>("buyLevel3");
+        (buy3.level3Button, buy3.unlock3Image) = (Click(buy3.gameObject, buy3.unlockLevel3Coins), Shows(buy3, "chest"));
+        var buy4 = Add<level4CoinUnlock>("buyLevel4");
+        (buy4.level4Button, buy4.unlock4Image, buy4.unlock4Text) = (Click(buy4.gameObject, buy4.unlockLevel4Coins), Shows(buy4, "chest"), Says(buy4, "9000"));
+        Add<Level1MenuScore>("level1Score", typeof(Text));
+        Add<level2MenuScore>("level2Score", typeof(Text));
+        Add<level3menuScore>("level3Score", typeof(Text));
+        Add<Level4MenuScore>("level4Score", typeof(Text));
+        Add<coinTotal>("coins", typeof(Text));
+        Click("back", loader.mainMenu);
     }
 }

@@ -16,11 +16,12 @@ public class Level3CoinUnlock : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Re-reads the flag every frame, so an unlock from another script also hides the button and
-	/// lock image.
+	/// Re-reads the flag and balance every frame, so an unlock from another script also hides the
+	/// button and lock image, and coins spent elsewhere in this scene are not spent again.
 	/// </summary>
 	void Update () {
 		level3Unlocked = PlayerPrefs.GetInt ("level3Unlocked");
+		coins = PlayerPrefs.GetInt ("Coins");
 		if (level3Unlocked == 1) {	// level 3 buttons being disabled, if purchased
 			level3Button.enabled = false;
 			unlock3Image.enabled = false;

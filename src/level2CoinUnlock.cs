@@ -17,10 +17,12 @@ public class level2CoinUnlock : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Polls the saved flag every frame, so a score unlock or another script also hides these.
+	/// Polls the saved flag and balance every frame, so a score unlock or another script also hides
+	/// these, and a purchase spends only the coins the player still has.
 	/// </summary>
 	void Update () {
 		level2Unlocked = PlayerPrefs.GetInt ("level2Unlocked");
+		coins = PlayerPrefs.GetInt ("Coins");
 		if (level2Unlocked == 1) {	// level 2 buttons being disabled, if purchased
 			level2Button.enabled = false;
 			unlock2Image.enabled = false;

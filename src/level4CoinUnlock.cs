@@ -17,11 +17,12 @@ public class level4CoinUnlock : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Polls the flag every frame, so unlocks made elsewhere hide the button and image straight
-	/// away.
+	/// Polls the flag and balance every frame, so unlocks made elsewhere hide the button and image
+	/// straight away, and coins spent elsewhere are not counted.
 	/// </summary>
 	void Update () {
 		level4Unlocked = PlayerPrefs.GetInt ("level4Unlocked");
+		coins = PlayerPrefs.GetInt ("Coins");
 		if (level4Unlocked == 1) {	// level 4 buttons being disabled, if purchased
 			level4Button.enabled = false;
 			unlock4Image.enabled = false;
