@@ -16,7 +16,7 @@ public static class Program
     static readonly (string, Action)[] scenes =
     {
         ("game", MainMenu), ("levelSelect", LevelSelect),
-        ("level1", () => { }), ("level2", () => { }), ("level3", () => { }), ("level4", () => { }),
+        ("level1", () => Level(1)), ("level2", () => Level(2)), ("level3", () => Level(3)), ("level4", () => Level(4)),
     };
 
     public static void Main() { Run(Console.In, "PlayerPrefs.txt"); }
@@ -80,6 +80,10 @@ public static class Program
                 if (c is Animator a && a.triggers.Count > 0) parts.Add("trigger " + a.triggers.Last());
                 if (c is Animator animator) parts.AddRange(animator.bools.Select(p => p.Key + " " + p.Value));
             }
+            if (obj.GetComponent<playerMovement>() is playerMovement runner)
+                parts.Add((runner.crashed ? "dead" : runner.isGrounded ? "grounded" : "in the air"));
+            if (obj.GetComponent<Rigidbody2D>() || obj.GetComponent<cameraTracksPlayer>())
+                parts.Add(string.Format(CultureInfo.InvariantCulture, "at ({0:0.00}, {1:0.00})", obj.transform.position.x, obj.transform.position.y));
             var sounds = obj.GetComponents<AudioSource>().Select(s => s.played).ToArray();
             if (sounds.Sum() > 0) parts.Add("sounds played " + string.Join("/", sounds));
             if (parts.Count > 0) Console.WriteLine(obj.name + ": " + string.Join(", ", parts));
@@ -190,5 +194,49 @@ public static class Program
         Add<Level4MenuScore>("level4Score", typeof(Text));
         Add<coinTotal>("coins", typeof(Text));
         Click("back", loader.mainMenu);
+    }
+
+    const int GroundLayer = 8;
+
+    static T Place<T>(string name, float x, float y, float width, float height, params Type[] first) where T : Component
+    {
+        var body = Add<T>(name, first);
+        body.transform.position = new Vector3(x, y, 0);
+        var box = body.gameObject.GetComponent<BoxCollider2D>() ?? body.gameObject.AddComponent<BoxCollider2D>();
+        box.size = new Vector2(width, height);
+        return body;
+    }
+
+    /// <summary>Scenes 2 to 5: a run of 40 units on flat ground, with coins, one obstacle and the finish zone.</summary>
+    static void Level(int level)
+    {
+        var player = Place<playerMovement>("player", 0, 0.5f, 1, 1, typeof(Animator), typeof(SpriteRenderer), typeof(AudioSource), typeof(AudioSource), typeof(Rigidbody2D), typeof(BoxCollider2D));
+        player.tag = "Player";
+        player.GetComponent<Rigidbody2D>().gravityScale = 3;
+        var feet = new GameObject("groundCheck").transform;
+        feet.position = new Vector3(0, 0, 0);
+        feet.parent = player.transform;
+        (player.forwardSpeed, player.jumpSpeed, player.jumpSpeed2) = (5, 10, 20);
+        (player.GroundCheck1, player.ground_layers, player.Dab) = (feet, 1 << GroundLayer, Art("dab"));
+        Add<cameraTracksPlayer>("camera").transform.position = new Vector3(3, 1, -10);
+        Place<ground>("ground", 20, -1, 80, 2).gameObject.layer = GroundLayer;
+        foreach (var x in new[] { 4, 8, 12, 26, 32 })
+        {
+            var coin = Place<destroy>("coin" + x, x, 0.5f, 0.5f, 0.5f, typeof(SpriteRenderer), typeof(Animator), typeof(AudioSource), typeof(BoxCollider2D));
+            (coin.tag, coin.GetComponent<SpriteRenderer>().sprite, coin.GetComponent<BoxCollider2D>().isTrigger) = ("Coin", Art("coin"), true);
+        }
+        var obstacle = Place<deathTrigger>("obstacle", 20, 0.25f, 1, 0.5f, typeof(SpriteRenderer), typeof(BoxCollider2D));
+        (obstacle.tag, obstacle.GetComponent<SpriteRenderer>().sprite, obstacle.GetComponent<BoxCollider2D>().isTrigger) = ("Obstacle", Art("spikes"), true);
+        var (start, end) = (new GameObject("start").transform, new GameObject("end").transform);
+        end.position = new Vector3(40, 0, 0);
+        Place<LevelLoader>("finish", 41.5f, 1, 2, 4, typeof(BoxCollider2D)).GetComponent<BoxCollider2D>().isTrigger = true;
+        var score = Add<scoreManager>("score", typeof(Text));
+        (score.player, score.StartPoint, score.EndPoint) = (player.transform, start, end);
+        Add<coinManager>("coins", typeof(Text));
+        Add<endMenu>("endMenu", typeof(Animator), typeof(AudioSource));
+        var loader = Add<loadScene1>("loader", typeof(loadScene2));
+        UnityAction[] retry = { loader.RestartThis, loader.GetComponent<loadScene2>().RestartThis, loader.startLevel3, loader.startLevel4 };
+        Click("retry", retry[level - 1]);
+        Click("menu", loader.mainMenu);
     }
 }
