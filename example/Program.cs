@@ -77,11 +77,10 @@ public static class Program
                 if (c is Image image) parts.Add("image " + (image.enabled ? "shown " : "hidden ") + image.sprite);
                 if (c is SpriteRenderer renderer && renderer.sprite != null) parts.Add("sprite " + renderer.sprite);
                 if (c is Button b) parts.Add("button " + (!b.enabled ? "disabled" : b.interactable ? "interactable" : "not interactable"));
-                if (c is Animator a && a.triggers.Count > 0) parts.Add("trigger " + a.triggers.Last());
-                if (c is Animator animator) parts.AddRange(animator.bools.Select(p => p.Key + " " + p.Value));
+                if (c is Animator a) parts.AddRange(a.triggers.TakeLast(1).Select(t => "trigger " + t).Concat(a.bools.Select(p => p.Key + " " + p.Value)));
             }
             if (obj.GetComponent<playerMovement>() is playerMovement runner)
-                parts.Add((runner.crashed ? "dead" : runner.isGrounded ? "grounded" : "in the air"));
+                parts.Add(runner.crashed ? "dead" : runner.isGrounded ? "grounded" : "in the air");
             if (obj.GetComponent<Rigidbody2D>() || obj.GetComponent<cameraTracksPlayer>())
                 parts.Add(string.Format(CultureInfo.InvariantCulture, "at ({0:0.00}, {1:0.00})", obj.transform.position.x, obj.transform.position.y));
             var sounds = obj.GetComponents<AudioSource>().Select(s => s.played).ToArray();
@@ -198,38 +197,38 @@ public static class Program
 
     const int GroundLayer = 8;
 
-    static T Place<T>(string name, float x, float y, float width, float height, params Type[] first) where T : Component
+    /// <summary>An object centred at (x, y) with a box collider of that size, solid or a trigger.</summary>
+    static T Place<T>(string name, float x, float y, float width, float height, bool trigger, params Type[] first) where T : Component
     {
         var body = Add<T>(name, first);
         body.transform.position = new Vector3(x, y, 0);
-        var box = body.gameObject.GetComponent<BoxCollider2D>() ?? body.gameObject.AddComponent<BoxCollider2D>();
-        box.size = new Vector2(width, height);
+        var box = body.gameObject.AddComponent<BoxCollider2D>();
+        (box.size, box.isTrigger) = (new Vector2(width, height), trigger);
         return body;
     }
 
     /// <summary>Scenes 2 to 5: a run of 40 units on flat ground, with coins, one obstacle and the finish zone.</summary>
     static void Level(int level)
     {
-        var player = Place<playerMovement>("player", 0, 0.5f, 1, 1, typeof(Animator), typeof(SpriteRenderer), typeof(AudioSource), typeof(AudioSource), typeof(Rigidbody2D), typeof(BoxCollider2D));
+        var player = Place<playerMovement>("player", 0, 0.5f, 1, 1, false, typeof(Animator), typeof(SpriteRenderer), typeof(AudioSource), typeof(AudioSource), typeof(Rigidbody2D));
         player.tag = "Player";
         player.GetComponent<Rigidbody2D>().gravityScale = 3;
         var feet = new GameObject("groundCheck").transform;
-        feet.position = new Vector3(0, 0, 0);
         feet.parent = player.transform;
         (player.forwardSpeed, player.jumpSpeed, player.jumpSpeed2) = (5, 10, 20);
         (player.GroundCheck1, player.ground_layers, player.Dab) = (feet, 1 << GroundLayer, Art("dab"));
         Add<cameraTracksPlayer>("camera").transform.position = new Vector3(3, 1, -10);
-        Place<ground>("ground", 20, -1, 80, 2).gameObject.layer = GroundLayer;
+        Place<ground>("ground", 20, -1, 80, 2, false).gameObject.layer = GroundLayer;
         foreach (var x in new[] { 4, 8, 12, 26, 32 })
         {
-            var coin = Place<destroy>("coin" + x, x, 0.5f, 0.5f, 0.5f, typeof(SpriteRenderer), typeof(Animator), typeof(AudioSource), typeof(BoxCollider2D));
-            (coin.tag, coin.GetComponent<SpriteRenderer>().sprite, coin.GetComponent<BoxCollider2D>().isTrigger) = ("Coin", Art("coin"), true);
+            var coin = Place<destroy>("coin" + x, x, 0.5f, 0.5f, 0.5f, true, typeof(SpriteRenderer), typeof(Animator), typeof(AudioSource));
+            (coin.tag, coin.GetComponent<SpriteRenderer>().sprite) = ("Coin", Art("coin"));
         }
-        var obstacle = Place<deathTrigger>("obstacle", 20, 0.25f, 1, 0.5f, typeof(SpriteRenderer), typeof(BoxCollider2D));
-        (obstacle.tag, obstacle.GetComponent<SpriteRenderer>().sprite, obstacle.GetComponent<BoxCollider2D>().isTrigger) = ("Obstacle", Art("spikes"), true);
+        var obstacle = Place<deathTrigger>("obstacle", 20, 0.25f, 1, 0.5f, true, typeof(SpriteRenderer));
+        (obstacle.tag, obstacle.GetComponent<SpriteRenderer>().sprite) = ("Obstacle", Art("spikes"));
         var (start, end) = (new GameObject("start").transform, new GameObject("end").transform);
         end.position = new Vector3(40, 0, 0);
-        Place<LevelLoader>("finish", 41.5f, 1, 2, 4, typeof(BoxCollider2D)).GetComponent<BoxCollider2D>().isTrigger = true;
+        Place<LevelLoader>("finish", 41.5f, 1, 2, 4, true);
         var score = Add<scoreManager>("score", typeof(Text));
         (score.player, score.StartPoint, score.EndPoint) = (player.transform, start, end);
         Add<coinManager>("coins", typeof(Text));
