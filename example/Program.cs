@@ -228,7 +228,7 @@ public static class Program
         (obstacle.tag, obstacle.GetComponent<SpriteRenderer>().sprite) = ("Obstacle", Art("spikes"));
         var (start, end) = (new GameObject("start").transform, new GameObject("end").transform);
         end.position = new Vector3(40, 0, 0);
-        Place<LevelLoader>("finish", 41.5f, 1, 2, 4, true);
+        Place<LevelLoader>("finish", 41.4f, 1, 2, 4, true);
         var score = Add<scoreManager>("score", typeof(Text));
         (score.player, score.StartPoint, score.EndPoint) = (player.transform, start, end);
         Add<coinManager>("coins", typeof(Text));
