@@ -109,8 +109,11 @@ namespace UnityEngine
         {
             var key = (script.GetType(), message);
             if (!messages.TryGetValue(key, out var method))
-                messages[key] = method = script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (method != null && method.GetParameters().Length == args.Length) method.Invoke(script, args);
+            {
+                method = script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                messages[key] = method = method?.GetParameters().Length == args.Length ? method : null;
+            }
+            method?.Invoke(script, args);
         }
     }
 }
