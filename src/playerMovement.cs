@@ -280,6 +280,11 @@ public class playerMovement : MonoBehaviour
                 
             
             }
+            else if(elapsedTime == 0f)
+            {
+                // The input was let go, so the jump is over: a later press in the air adds no boost.
+                didJump = false;
+            }
 
 
         }

@@ -90,10 +90,13 @@ public class LevelTests
     }
 
     [Fact]
-    public void AHeldJumpGoesHigherThanATap()
+    public void AHeldJumpGoesHigherThanATapAndAHoldInTheAirAddsNoLift()
     {
         var tap = Game.Play("", "click play", "click level1", "wait 1", "tap", "wait 0.38");
         var hold = Game.Play("", "click play", "click level1", "wait 1", "hold 0.4");
         Assert.True(Y(hold.Last) > Y(tap.Last) + 0.5, Y(hold.Last) + " against " + Y(tap.Last));
+        var fall = Game.Play("", "click play", "click level1", "wait 1", "tap", "wait 0.2", "wait 0.4167");
+        var holdInTheAir = Game.Play("", "click play", "click level1", "wait 1", "tap", "wait 0.2", "hold 0.4");
+        Assert.Equal(Y(fall.Last), Y(holdInTheAir.Last));
     }
 }
