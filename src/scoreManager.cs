@@ -58,9 +58,8 @@ public class scoreManager : MonoBehaviour
         playerDistance = player.position.x;
         startDistance = StartPoint.position.x;
         endDistance = EndPoint.position.x;
-        // Divides by the end's x rather than the span, so the value is 100 only when the start is
-        // at x 0. E.g. start 0, end 200, player 50 gives 25%.
-        distancePercent = ((playerDistance - startDistance)/(endDistance)*100); 
+        // Share of the span from start to end, e.g. start 0, end 200, player 50 gives 25%.
+        distancePercent = ((playerDistance - startDistance)/(endDistance - startDistance)*100); 
         score1 = distancePercent;
         // Rounds to a whole percent; FloorToInt then only converts.
         score1 = Mathf.Round(score1 * 1f) / 1f;
@@ -93,7 +92,7 @@ public class scoreManager : MonoBehaviour
         playerDistance = player.position.x;
         startDistance = StartPoint.position.x;
         endDistance = EndPoint.position.x;
-        distancePercent = ((playerDistance - startDistance)/(endDistance)*100); 
+        distancePercent = ((playerDistance - startDistance)/(endDistance - startDistance)*100); 
         score1 = distancePercent;
         score1 = Mathf.Round(score1 * 1f) / 1f;
         score = Mathf.FloorToInt(score1);
@@ -122,7 +121,7 @@ public class scoreManager : MonoBehaviour
         playerDistance = player.position.x;
         startDistance = StartPoint.position.x;
         endDistance = EndPoint.position.x;
-        distancePercent = ((playerDistance - startDistance)/(endDistance)*100); 
+        distancePercent = ((playerDistance - startDistance)/(endDistance - startDistance)*100); 
         score1 = distancePercent;
         score1 = Mathf.Round(score1 * 1f) / 1f;
         score = Mathf.FloorToInt(score1);
@@ -152,7 +151,7 @@ public class scoreManager : MonoBehaviour
         playerDistance = player.position.x;
         startDistance = StartPoint.position.x;
         endDistance = EndPoint.position.x;
-        distancePercent = ((playerDistance - startDistance)/(endDistance)*100); 
+        distancePercent = ((playerDistance - startDistance)/(endDistance - startDistance)*100); 
         score1 = distancePercent;
         score1 = Mathf.Round(score1 * 1f) / 1f;
         score = Mathf.FloorToInt(score1);

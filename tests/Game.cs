@@ -10,14 +10,16 @@ using Xunit;
 /// <summary>Plays the example as a player would: seeded prefs file, commands on its input, the screens it prints.</summary>
 record Game(string Output, string[] Screens, Dictionary<string, int> Prefs)
 {
-    public static Game Play(string seed, params string[] commands)
+    public static Game Play(string seed, params string[] commands) { return Play(seed, new StringReader(string.Join("\n", commands))); }
+
+    public static Game Play(string seed, TextReader input)
     {
         var file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "PlayerPrefs.txt");
         File.WriteAllText(file, seed);
         var output = new StringWriter();
         var console = Console.Out;
         Console.SetOut(output);
-        try { Program.Run(new StringReader(string.Join("\n", commands)), file); }
+        try { Program.Run(input, file); }
         finally { Console.SetOut(console); }
         var text = output.ToString();
         // Screens[0] is the start's screen, Screens[k] the one after command k.

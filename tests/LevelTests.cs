@@ -1,5 +1,7 @@
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using UnityEngine;
 using Xunit;
 
 /// <summary>Scenes 2 to 5, the levels: jobs 11 to 14 and the rules they rest on.</summary>
@@ -20,6 +22,27 @@ public class LevelTests
         Assert.Contains("level2: button interactable", game.Last);
         Assert.Equal(100, game.Pref("HighScore"));
         Assert.Equal(0, game.Pref("timesDied"));
+    }
+
+    /// <summary>Commands as typed, read from a level whose start marker stands at x, not at the player's x 0.</summary>
+    class StartMovedTo : StringReader
+    {
+        readonly float x;
+        public StartMovedTo(float x, params string[] commands) : base(string.Join("\n", commands)) { this.x = x; }
+        public override string ReadLine()
+        {
+            var start = GameObject.Find("start");
+            if (start != null) start.transform.position = new Vector3(x, 0, 0);
+            return base.ReadLine();
+        }
+    }
+
+    [Fact]
+    public void ProgressIsTheShareOfTheSpanFromStartToEnd()
+    {
+        var game = Game.Play("", new StartMovedTo(-10, "click play", "click level1", "wait 3.65", "tap", "wait 5"));
+        Assert.Contains("score: \"57%\"", game.Screens[3]);
+        Assert.Equal(100, game.Pref("HighScore"));
     }
 
     [Fact]
