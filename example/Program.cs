@@ -189,7 +189,7 @@ public static class Program
         (buy4.level4Button, buy4.unlock4Image, buy4.unlock4Text) = (Click(buy4.gameObject, buy4.unlockLevel4Coins), Shows(buy4, "chest"), Says(buy4, "9000"));
         Add<Level1MenuScore>("level1Score", typeof(Text));
         Add<level2MenuScore>("level2Score", typeof(Text));
-        Add<level3menuScore>("level3Score", typeof(Text));
+        Add<level3MenuScore>("level3Score", typeof(Text));
         Add<Level4MenuScore>("level4Score", typeof(Text));
         Add<coinTotal>("coins", typeof(Text));
         Click("back", loader.mainMenu);

@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 /// <summary>
 /// Shows the saved level 3 best as a percentage label.
 /// </summary>
-public class level3menuScore : MonoBehaviour
+public class level3MenuScore : MonoBehaviour
 {
     Text text;
     public int L3HighScore;
