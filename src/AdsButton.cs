@@ -33,7 +33,7 @@ public class AdsButton : MonoBehaviour {
 		if (adControl == 0) {
 			adControl = 1;
 			PlayerPrefs.SetInt ("adControl", adControl);
-			adImage.sprite = On;
+			adImage.sprite = Off;
 		} 
 		else if (adControl == 1) {
 			return;

@@ -309,7 +309,7 @@ public class playerMovement : MonoBehaviour
         }
 
         // Hitting an obstacle stops motion, silences sounds, counts the death and may show an ad.
-        if (deathTrigger.gameObject.tag == "Obstacle")
+        if (deathTrigger.gameObject.tag == "Obstacle" && crashed == false)
         {
 
             noise1.enabled = false;
