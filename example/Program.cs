@@ -147,7 +147,7 @@ public static class Program
         price2Text.text = Says(price2Text, "500");
         var price3 = Add<character3purchased>("character3Price");
         price3.coin = Shows(price3, "coin");
-        var price3Text = Add<character3purchasedtext>("character3PriceText");
+        var price3Text = Add<character3purchasedText>("character3PriceText");
         price3Text.text = Says(price3Text, "1500");
         var price4 = Add<character4purchased>("character4Price");
         price4.coin = Shows(price4, "coin");

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class character3purchasedtext : MonoBehaviour {
+public class character3purchasedText : MonoBehaviour {
 	int player3purchased;
 	public Text text;
 	void Awake(){
