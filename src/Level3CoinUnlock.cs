@@ -39,7 +39,7 @@ public class Level3CoinUnlock : MonoBehaviour {
 		// leave 500 after the purchase.
 		if (coins > level3cost) { // if you have enough coins, level is purchased
 			level3Unlocked = 1;
-			coins += -level3cost;
+			coins -= level3cost;
 			PlayerPrefs.SetInt ("level3Unlocked", level3Unlocked);
 			PlayerPrefs.SetInt ("Coins", coins);
 		}

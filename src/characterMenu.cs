@@ -48,7 +48,7 @@ public class characterMenu : MonoBehaviour {
 			player2purchased = 1;
 			// For example, 800 coins leave 300. The selection, balance and ownership are saved
 			// together.
-			coins = coins + -player2cost;
+			coins -= player2cost;
 			PlayerPrefs.SetInt ("PlayerSet", playerSet);
 			PlayerPrefs.SetInt ("Coins", coins);
 			PlayerPrefs.SetInt ("player2Purchased", player2purchased);
@@ -67,7 +67,7 @@ public class characterMenu : MonoBehaviour {
 		if (coins > player3cost) {
 			playerSet = 3;
 			player3purchased = 1;
-			coins = coins + -player3cost;
+			coins -= player3cost;
 			PlayerPrefs.SetInt ("PlayerSet", playerSet);
 			PlayerPrefs.SetInt ("Coins", coins);
 			PlayerPrefs.SetInt ("player3Purchased", player3purchased);
@@ -87,7 +87,7 @@ public class characterMenu : MonoBehaviour {
 		if (coins > player4cost) {
 			playerSet = 4;
 			player4purchased = 1;
-			coins = coins + -player4cost;
+			coins -= player4cost;
 			PlayerPrefs.SetInt ("PlayerSet", playerSet);
 			PlayerPrefs.SetInt ("Coins", coins);
 			PlayerPrefs.SetInt ("player4Purchased", player4purchased);

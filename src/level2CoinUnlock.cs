@@ -40,7 +40,7 @@ public class level2CoinUnlock : MonoBehaviour {
 		// balance are saved.
 		if (coins > level2cost) { // if you have enough coins, level is purchased
 			level2Unlocked = 1;
-			coins += -level2cost;
+			coins -= level2cost;
 			PlayerPrefs.SetInt ("level2Unlocked", level2Unlocked);
 			PlayerPrefs.SetInt ("Coins", coins);
 		}

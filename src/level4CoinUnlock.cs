@@ -39,7 +39,7 @@ public class level4CoinUnlock : MonoBehaviour {
 		// Needs more than 9000 coins, so exactly 9000 fails. For example, 10000 coins leave 1000.
 		if (coins > level4cost) { // if you have enough coins, level is purchased
 			level4Unlocked = 1;
-			coins += -level4cost;
+			coins -= level4cost;
 			PlayerPrefs.SetInt ("level4Unlocked", level4Unlocked);
 			PlayerPrefs.SetInt ("Coins", coins);
 		}
