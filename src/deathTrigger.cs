@@ -10,7 +10,7 @@ public class deathTrigger : MonoBehaviour {
 	void Start () {
 		
 	}
-	void OnTriggerEnter2D(Collider2D deathTrigger){
+	void OnTriggerEnter2D(Collider2D other){
 		
 	}
 	// Update is called once per frame

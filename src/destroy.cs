@@ -24,7 +24,7 @@ public class destroy : MonoBehaviour { // destroys anything this script is attac
 			audio.enabled = true;
 		}
 	}
-	void OnTriggerEnter2D(Collider2D deathTrigger){
+	void OnTriggerEnter2D(Collider2D other){
 		if (audio.enabled == true) {
 			audio.Play ();
 

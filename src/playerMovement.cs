@@ -290,10 +290,10 @@ public class playerMovement : MonoBehaviour
         }
     }
 
-    void OnTriggerEnter2D(Collider2D deathTrigger)
+    void OnTriggerEnter2D(Collider2D other)
     {
 
-        if (deathTrigger.gameObject.tag == "ground")
+        if (other.gameObject.tag == "ground")
         {
 
         }
@@ -301,7 +301,7 @@ public class playerMovement : MonoBehaviour
         
 
 
-        if (deathTrigger.gameObject.tag == "Coin")
+        if (other.gameObject.tag == "Coin")
         {
 
             FindObjectOfType<coinManager>().moreCoin = true;
@@ -309,7 +309,7 @@ public class playerMovement : MonoBehaviour
         }
 
         // Hitting an obstacle stops motion, silences sounds, counts the death and may show an ad.
-        if (deathTrigger.gameObject.tag == "Obstacle" && crashed == false)
+        if (other.gameObject.tag == "Obstacle" && crashed == false)
         {
 
             noise1.enabled = false;
