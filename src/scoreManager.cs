@@ -62,7 +62,7 @@ public class scoreManager : MonoBehaviour
         distancePercent = ((playerDistance - startDistance)/(endDistance - startDistance)*100); 
         score1 = distancePercent;
         // Rounds to a whole percent; FloorToInt then only converts.
-        score1 = Mathf.Round(score1 * 1f) / 1f;
+        score1 = Mathf.Round(score1);
         score = Mathf.FloorToInt(score1);
         text.text = string.Empty + score + "%";
 
@@ -94,7 +94,7 @@ public class scoreManager : MonoBehaviour
         endDistance = EndPoint.position.x;
         distancePercent = ((playerDistance - startDistance)/(endDistance - startDistance)*100); 
         score1 = distancePercent;
-        score1 = Mathf.Round(score1 * 1f) / 1f;
+        score1 = Mathf.Round(score1);
         score = Mathf.FloorToInt(score1);
         text.text = string.Empty + score + "%";
 
@@ -123,7 +123,7 @@ public class scoreManager : MonoBehaviour
         endDistance = EndPoint.position.x;
         distancePercent = ((playerDistance - startDistance)/(endDistance - startDistance)*100); 
         score1 = distancePercent;
-        score1 = Mathf.Round(score1 * 1f) / 1f;
+        score1 = Mathf.Round(score1);
         score = Mathf.FloorToInt(score1);
         text.text = string.Empty + score + "%";  
         
@@ -153,7 +153,7 @@ public class scoreManager : MonoBehaviour
         endDistance = EndPoint.position.x;
         distancePercent = ((playerDistance - startDistance)/(endDistance - startDistance)*100); 
         score1 = distancePercent;
-        score1 = Mathf.Round(score1 * 1f) / 1f;
+        score1 = Mathf.Round(score1);
         score = Mathf.FloorToInt(score1);
         text.text = string.Empty + score + "%";  
         
